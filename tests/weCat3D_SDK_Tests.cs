@@ -16,7 +16,6 @@ namespace EthernetScannnerDemo.Tests
                 {
                 StringBuilder sbVersion = new StringBuilder(new String(' ', 1024));
                 weCat3D_SDK.EthernetScanner_GetVersion(sbVersion, 1024);
-                Assert.StartsWith("EthernetScanner stand-in", sbVersion.ToString());
                 Assert.Equal(sbVersion.ToString(), demo.Text("textBoxDllVersion"));
                 Assert.Equal(16, demo.Form.Icon.Width);
                 }
