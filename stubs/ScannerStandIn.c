@@ -129,25 +129,27 @@ static void SendProfile(int c, long long now)
     double y = fmod(encoder * 0.1, 100.0) - 50.0, r2 = 400.0 - y * y;
     int i;
     UpdateStatus(c, now);
-    frame[0] = 'P';
-    frame[1] = (int32_t)sizeof frame - 8;
-    frame[2] = picCnt;
-    frame[3] = (int32_t)encoder;
-    frame[4] = r2 > 0; /* USRIO: a light barrier sees the ball */
-    memcpy(frame + 5, status, sizeof status);
-    frame[9] = POINTS;
-    for (i = 0; i < POINTS; i++, p += 4)
-    {
-        double x = -30.0 + 60.0 * i / POINTS, h = r2 - x * x > 0 ? sqrt(r2 - x * x) : 0;
-        p[0] = (int32_t)(x * 1000);
-        p[1] = (int32_t)((200.0 - h) * 1000);
-        p[2] = h > 0 ? 600 + (int)(20 * h) : 300 + (i * 7) % 50;
-        p[3] = h > 0 ? 4 : 6;
-    }
     if (queued + (int)sizeof frame > sndBuf)
-        lastDropUs = now;
+        lastDropUs = now; /* no room: dropped, its picture count is skipped */
     else
+    {
+        frame[0] = 'P';
+        frame[1] = (int32_t)sizeof frame - 8;
+        frame[2] = picCnt;
+        frame[3] = (int32_t)encoder;
+        frame[4] = r2 > 0; /* USRIO: a light barrier sees the ball */
+        memcpy(frame + 5, status, sizeof status);
+        frame[9] = POINTS;
+        for (i = 0; i < POINTS; i++, p += 4)
+        {
+            double x = -30.0 + 60.0 * i / POINTS, h = r2 - x * x > 0 ? sqrt(r2 - x * x) : 0;
+            p[0] = (int32_t)(x * 1000);
+            p[1] = (int32_t)((200.0 - h) * 1000);
+            p[2] = h > 0 ? 600 + (int)(20 * h) : 300 + (i * 7) % 50;
+            p[3] = h > 0 ? 4 : 6;
+        }
         SendAll(c, frame, sizeof frame);
+    }
     picCnt = (picCnt + 1) & 0xFFFF;
     encoder++;
 }
