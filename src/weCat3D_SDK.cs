@@ -187,7 +187,9 @@ namespace EthernetScannnerDemo
                         z = (bitmapScan.Height - 1);
                     else if (z < 0)
                         z = 0;
-                    if (x < 0)
+                    if (x >= bitmapScan.Width)
+                        x = (bitmapScan.Width - 1);
+                    else if (x < 0)
                         x = 0;
                     bitmapScan.SetPixel(x, z, Color.White);
                     }
@@ -205,12 +207,15 @@ namespace EthernetScannnerDemo
                     brightness = (bitmapScan.Height - 1);
                 else if (brightness < 0)
                     brightness = 0;
-                if (x < 0)
+                if (x >= bitmapScan.Width)
+                    x = (bitmapScan.Width - 1);
+                else if (x < 0)
                     x = 0;
                 bitmapScan.SetPixel(x, brightness, Color.Yellow);
                 }
 
             m_gImage.Flush();
+            m_gImage.Dispose();
             m_pictureBoxScanView.Invalidate();
             }
 
@@ -353,6 +358,11 @@ namespace EthernetScannnerDemo
                 ScannerThread.Join();
                 ScannerThread = null;
                 }
+            if (m_bSaveOnce)
+                {
+                m_bSaveOnce = false;
+                file.Close();
+                }
             if (ScannerHandle != (IntPtr)0)
                 {
 
@@ -386,22 +396,22 @@ namespace EthernetScannnerDemo
                         // compared against 0.
                         m_iPicCntTemp[0] = m_iPicCnt[0];
 
-                        // Fields update only when ReadData returns 1. Otherwise the previous value
+                        // Fields update only when ReadData returns 0. Otherwise the previous value
                         // stays on screen.
                         Int32 iReturn = EthernetScanner_ReadData(ScannerHandle, "EncoderHTL", strStatus, iLenStatus, -1);
-                        if (iReturn == 1)
+                        if (iReturn == 0)
                             m_iEncoderHTL = (int)UInt32.Parse(strStatus.ToString());
 
                         iReturn = EthernetScanner_ReadData(ScannerHandle, "EncoderTTL", strStatus, iLenStatus, -1);
-                        if (iReturn == 1)
+                        if (iReturn == 0)
                             m_iEncoderTTL = (int)UInt32.Parse(strStatus.ToString());
 
                         iReturn = EthernetScanner_ReadData(ScannerHandle, "CPUFiFo", strStatus, iLenStatus, -1);
-                        if (iReturn == 1)
+                        if (iReturn == 0)
                             m_iCPUFiFo = Int32.Parse(strStatus.ToString());
 
                         iReturn = EthernetScanner_ReadData(ScannerHandle, "ScannerState", strStatus, iLenStatus, -1);
-                        if (iReturn == 1)
+                        if (iReturn == 0)
                             m_iScannerState = Int32.Parse(strStatus.ToString());
 
 
@@ -439,7 +449,7 @@ namespace EthernetScannnerDemo
                                 if (tsSpan.TotalMilliseconds > 100)
                                     {
                                     dtStartTime = DateTime.Now;
-                                    ShowScanXZI();
+                                    BeginInvoke(new MethodInvoker(ShowScanXZI));
                                     }
                                 }
                             }
@@ -483,8 +493,8 @@ namespace EthernetScannnerDemo
             strCurrentPath.Append("\\ScanData.txt");
             // Each click creates ScanData.txt again in the application folder and overwrites the
             // previous capture.
-            file = new System.IO.StreamWriter(strCurrentPath.ToString());
             m_iNumberProfilesToSaveMax = Int32.Parse(textBoxNumberOfProfilesToSave.Text);
+            file = new System.IO.StreamWriter(strCurrentPath.ToString());
             m_iNumberProfilesToSaveCnt = 0;
             m_bSaveOnce = true;
             }

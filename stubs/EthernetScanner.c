@@ -317,8 +317,8 @@ int EthernetScanner_GetDllFiFoState(void *hScanner)
     return percent;
 }
 
-/* With a negative cache time: a status value sent with the latest profile, returning 1.
-   Else a value read no more than cacheTime ms ago, or the scanner's answer, returning 0. */
+/* With a negative cache time: a status value sent with the latest profile. Else a value read
+   no more than cacheTime ms ago, or the scanner's answer. Returns 0 on success. */
 int EthernetScanner_ReadData(void *hScanner, const char *name, char *buffer, int size, int cacheTime)
 {
     static const char *statusNames[4] = { "EncoderHTL", "EncoderTTL", "CPUFiFo", "ScannerState" };
@@ -332,7 +332,7 @@ int EthernetScanner_ReadData(void *hScanner, const char *name, char *buffer, int
         for (i = 0; i < 4 && strcmp(name, statusNames[i]); i++) ;
         if (i < 4) n = snprintf(buffer, size, "%u", (uint32_t)h->state[i]);
         pthread_mutex_unlock(&h->m);
-        return i == 4 ? ERROR_NOVALIDINFO : n < size ? 1 : ERROR_SMALLBUFFER;
+        return i == 4 ? ERROR_NOVALIDINFO : n < size ? 0 : ERROR_SMALLBUFFER;
     }
     for (i = 0; i < CACHE_SIZE; i++)
         if (!strcmp(h->cache[i].name, name) && NowMs() - h->cache[i].time <= cacheTime)

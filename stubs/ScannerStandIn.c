@@ -120,8 +120,8 @@ static void Command(int c, const char *line)
         lineTimeUs = atoi(line + 23);
 }
 
-/* One profile across the belt at z = 200 mm; a ball of radius 20 mm passes every 100 mm of
-   belt, 0.1 mm a profile. */
+/* One profile across the belt at z = 200 mm, 62 mm of it, a little more than the far field
+   width; a ball of radius 20 mm passes every 100 mm of belt, 0.1 mm a profile. */
 static void SendProfile(int c, long long now)
 {
     static int32_t frame[2 + 8 + 4 * POINTS];
@@ -142,7 +142,7 @@ static void SendProfile(int c, long long now)
         frame[9] = POINTS;
         for (i = 0; i < POINTS; i++, p += 4)
         {
-            double x = -30.0 + 60.0 * i / POINTS, h = r2 - x * x > 0 ? sqrt(r2 - x * x) : 0;
+            double x = -31.0 + 62.0 * i / POINTS, h = r2 - x * x > 0 ? sqrt(r2 - x * x) : 0;
             p[0] = (int32_t)(x * 1000);
             p[1] = (int32_t)((200.0 - h) * 1000);
             p[2] = h > 0 ? 600 + (int)(20 * h) : 300 + (i * 7) % 50;

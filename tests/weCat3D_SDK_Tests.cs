@@ -47,15 +47,17 @@ namespace EthernetScannnerDemo.Tests
                 Bitmap bitmap = (Bitmap)demo.Find<PictureBox>(demo.Form, "m_pictureBoxScanView").Image;
                 demo.Find<CheckBox>(demo.Form, "checkBoxViewDisable").Checked = true;
                 Demo.Wait(300);
-                bool bWhite = false, bYellow = false;
+                bool bWhite = false, bYellow = false, bEdge = false;
                 for (int x = 0; x < bitmap.Width; x++)
                     for (int y = 0; y < bitmap.Height; y++)
                         {
                         int argb = bitmap.GetPixel(x, y).ToArgb();
                         bWhite |= argb == Color.White.ToArgb();
                         bYellow |= argb == Color.Yellow.ToArgb();
+                        // The belt reaches past the far field width: its ends are drawn on the edge.
+                        bEdge |= x == bitmap.Width - 1 && argb == Color.White.ToArgb();
                         }
-                Assert.True(bWhite && bYellow);
+                Assert.True(bWhite && bYellow && bEdge);
                 bitmap.SetPixel(0, 0, Color.Red);
                 double count = demo.Rate(3);
                 Demo.Wait(1200);
