@@ -64,7 +64,6 @@ namespace EthernetScannnerDemo
         private int m_iNumberProfilesToSaveMax;
         private Bitmap bitmapScan;
         private System.IO.StreamWriter file;
-        private string strTemp;
         private int m_iEncoderHTL;
         private int m_iEncoderTTL;
         private int m_iDLLFiFo;
@@ -243,8 +242,7 @@ namespace EthernetScannnerDemo
                 }
           
             // The bit with value 32 in ScannerState is what this form reports as "Too fast".
-            int b = m_iScannerState & 32;
-            if (b > 0)
+            if ((m_iScannerState & 32) > 0)
                 labelMeasurementRateState.Text = "Too fast";
             else
                 labelMeasurementRateState.Text = "Ok";
@@ -269,7 +267,6 @@ namespace EthernetScannnerDemo
                 foreach (System.Xml.XmlNode node2 in xmlnodeGeneral)
                     {
 
-                    string strtemp = node2.SelectSingleNode("workingrange_z_start").InnerText;
                     m_CScanView1_Z_Start = float.Parse(node2.SelectSingleNode("workingrange_z_start").InnerText, CultureInfo.InvariantCulture);
                     m_CScanView1_Z_Range = float.Parse(node2.SelectSingleNode("measuringrange_z").InnerText, CultureInfo.InvariantCulture);
                     m_CScanView1_X_Range_At_Start = float.Parse(node2.SelectSingleNode("fieldwidth_x_start").InnerText, CultureInfo.InvariantCulture);
@@ -425,8 +422,7 @@ namespace EthernetScannnerDemo
                                 {
                                 // The encoder is an integer, so the 0000.000 format prints 12 as
                                 // 0012.000.
-                                strTemp = string.Format("{0:0000.000} {1:0000.000} {2:0000.000} {3:000}\r\n", m_doX[i], m_iEncoder[0], m_doZ[i], m_iIntensity[i]);
-                                file.Write(strTemp);
+                                file.Write(string.Format("{0:0000.000} {1:0000.000} {2:0000.000} {3:000}\r\n", m_doX[i], m_iEncoder[0], m_doZ[i], m_iIntensity[i]));
                                 }
                             if (m_iNumberProfilesToSaveCnt >= m_iNumberProfilesToSaveMax)
                                 {
