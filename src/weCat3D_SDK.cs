@@ -128,7 +128,7 @@ namespace EthernetScannnerDemo
             pScannerSettigs = new weCat3D_SDK_Expert(this);
 
             InitializeComponent();
-            ScannerHandle = (IntPtr)0;
+            ScannerHandle = IntPtr.Zero;
             iConnectionStatus = new Int32[1];
             // The save file is written to the folder of the executing module.
             strApplicationPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
@@ -166,9 +166,9 @@ namespace EthernetScannnerDemo
             int border = 1;
             m_gImage = Graphics.FromImage(bitmapScan);
             m_gImage.FillRectangle(Brushes.Black, 0, 0, bitmapScan.Width, bitmapScan.Height);
-            doScaleX = (Double)(bitmapScan.Width - border) / (Double)m_CScanView1_X_Range_At_End;
-            doScaleZ = (Double)(bitmapScan.Height - border) / (Double)m_CScanView1_Z_Range;
-            dopixelbright = (Double)(bitmapScan.Height - border) / (Double)1024;
+            doScaleX = (Double)(bitmapScan.Width - border) / m_CScanView1_X_Range_At_End;
+            doScaleZ = (Double)(bitmapScan.Height - border) / m_CScanView1_Z_Range;
+            dopixelbright = (Double)(bitmapScan.Height - border) / 1024;
 
             for (int y = 0; y < m_iScannerDataLen; y++)
                 {
@@ -223,11 +223,11 @@ namespace EthernetScannnerDemo
             // m_iScanner_Frequeny holds the profiles counted since the last tick. Dividing by the
             // 1000 ms interval and multiplying by 1000 gives Hz, so 500 profiles in one tick shows
             // 500.0 Hz.
-            textBoxFrequency.Text = String.Format("{0:0.0} Hz  PicCntErr: {1} Cnt: {2}", (float)m_iScanner_Frequeny / (float)GUI_Timer.Interval * 1000, m_iPicCntErr, m_iProfile_Counter);
+            textBoxFrequency.Text = String.Format("{0:0.0} Hz  PicCntErr: {1} Cnt: {2}", (float)m_iScanner_Frequeny / GUI_Timer.Interval * 1000, m_iPicCntErr, m_iProfile_Counter);
             textBoxFIFO.Text = String.Format("CPU FiFo: {0} % DLL FiFo: {1} %", m_iCPUFiFo, m_iDLLFiFo);
             textBoxHTLEncoder.Text = String.Format("{0}", m_iEncoderHTL);
             textBoxTTLEncoder.Text = String.Format("{0}", m_iEncoderTTL);
-            if (ScannerHandle != (IntPtr)0)
+            if (ScannerHandle != IntPtr.Zero)
                 {
                 EthernetScanner_GetConnectStatus(ScannerHandle, iConnectionStatus);
                 if (iConnectionStatus[0] == iETHERNETSCANNER_TCPSCANNERDISCONNECTED)
@@ -291,7 +291,7 @@ namespace EthernetScannnerDemo
         private void buttonConnect_Click(object sender, System.EventArgs e)
             {
             // A nonzero handle means a connection is already open, so a second click is ignored.
-            if (ScannerHandle != (IntPtr)0)
+            if (ScannerHandle != IntPtr.Zero)
                 return;
             textBoxLinearizationTableSerialNumber1.Text = "";
             textBoxLinearizationTableSerialNumber2.Text = "";
@@ -360,7 +360,7 @@ namespace EthernetScannnerDemo
                 m_bSaveOnce = false;
                 file.Close();
                 }
-            if (ScannerHandle != (IntPtr)0)
+            if (ScannerHandle != IntPtr.Zero)
                 {
 
                 ScannerHandle = EthernetScanner_Disconnect(ScannerHandle);
@@ -477,7 +477,7 @@ namespace EthernetScannnerDemo
 
         private void buttonDllFiFoReset_Click(object sender, EventArgs e)
             {
-             if (ScannerHandle != (IntPtr)0)
+             if (ScannerHandle != IntPtr.Zero)
                  EthernetScanner_ResetDllFiFo(ScannerHandle);
 
             }
