@@ -132,8 +132,7 @@ namespace EthernetScannnerDemo
             iConnectionStatus = new Int32[1];
             // The save file is written to the folder of the executing module.
             strApplicationPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
-            // Prefilled for the same reason, so the DLL may write up to the 1024 characters it is
-            // told.
+            // Prefilled so the DLL may write up to the 1024 characters it is told.
             StringBuilder sbVersion = new StringBuilder(new String(' ', 1024));
             EthernetScanner_GetVersion(sbVersion, 1024);
             textBoxDllVersion.Text = sbVersion.ToString();
